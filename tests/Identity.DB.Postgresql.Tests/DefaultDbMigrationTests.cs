@@ -1,5 +1,6 @@
 using System.Linq;
 using GALREVAN.Identity.DB;
+using GALREVAN.Identity.DB.Postgresql.Migrations;
 using Microsoft.EntityFrameworkCore;
 using Npgsql;
 using Xunit;
@@ -36,6 +37,12 @@ namespace GALREVAN.Identity.DB.Postgresql.Tests
 
             Assert.Equal(41, TableCount(db));
             Assert.Equal(new[] { MigrationId }, db.Database.GetAppliedMigrations());
+
+            // Each column is created under the name that the migration's target model reads it by.
+            var modelColumns = new DefaultDb().TargetModel.GetEntityTypes()
+                .SelectMany(entity => entity.GetProperties().Select(property => entity.GetTableName() + "." + property.GetColumnName()));
+            var tableColumns = db.Database.SqlQueryRaw<string>("SELECT table_name || '.' || column_name AS \"Value\" FROM information_schema.columns WHERE table_schema = 'GALREVAN_USERS_MANAGER'");
+            Assert.Equal(modelColumns.OrderBy(column => column), tableColumns.AsEnumerable().OrderBy(column => column));
         }
 
         [Fact]

@@ -36,6 +36,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Block")
                         .HasColumnType("integer")
+                        .HasColumnName("block")
                         .HasAnnotation("Relational:JsonPropertyName", "block");
 
                     b.HasKey("Id");
@@ -53,6 +54,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<decimal>("Value")
                         .HasColumnType("numeric")
+                        .HasColumnName("default_measure_unit_convertable_value")
                         .HasAnnotation("Relational:JsonPropertyName", "default_measure_unit_convertable_value");
 
                     b.HasKey("Id");
@@ -88,6 +90,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("Icon")
@@ -145,6 +148,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Area")
                         .HasColumnType("integer")
+                        .HasColumnName("location_measure_unit_convertable_square_area")
                         .HasAnnotation("Relational:JsonPropertyName", "location_measure_unit_convertable_square_area");
 
                     b.Property<int>("ConverterType")
@@ -237,6 +241,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("Icon")
@@ -271,6 +276,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("Icon")
@@ -294,6 +300,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("Icon")
@@ -317,6 +324,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("Icon")
@@ -340,6 +348,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("Icon")
@@ -387,6 +396,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("PhoneAbbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("PhoneIcon")
@@ -410,6 +420,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("ExtensionAbbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("ExtensionIcon")
@@ -433,6 +444,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("Abbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<int>("BaseUserTypeId")
@@ -453,6 +465,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("ObjectType")
                         .HasColumnType("integer")
+                        .HasColumnName("object_type")
                         .HasAnnotation("Relational:JsonPropertyName", "object_type");
 
                     b.HasKey("Id");
@@ -475,6 +488,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("LinkAbbreviation")
                         .HasColumnType("integer")
+                        .HasColumnName("abbreviation")
                         .HasAnnotation("Relational:JsonPropertyName", "abbreviation");
 
                     b.Property<string>("LinkIcon")
@@ -563,6 +577,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("GenericCollection")
                         .HasColumnType("integer")
+                        .HasColumnName("generic_collection")
                         .HasAnnotation("Relational:JsonPropertyName", "generic_collection");
 
                     b.Property<int>("MediaCollectionId")
@@ -585,6 +600,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("GenericCollection")
                         .HasColumnType("integer")
+                        .HasColumnName("generic_collection")
                         .HasAnnotation("Relational:JsonPropertyName", "generic_collection");
 
                     b.Property<int>("UserTypesListListId")
@@ -607,6 +623,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<string>("IdString")
                         .HasColumnType("text")
+                        .HasColumnName("id_string")
                         .HasAnnotation("Relational:JsonPropertyName", "id_string");
 
                     b.HasKey("Id");
@@ -760,6 +777,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("SpecificLookup")
                         .HasColumnType("integer")
+                        .HasColumnName("specific_lookup")
                         .HasAnnotation("Relational:JsonPropertyName", "specific_lookup");
 
                     b.HasKey("Id");
@@ -777,6 +795,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("SpecificLookup")
                         .HasColumnType("integer")
+                        .HasColumnName("specific_lookup")
                         .HasAnnotation("Relational:JsonPropertyName", "specific_lookup");
 
                     b.HasKey("Id");
@@ -799,6 +818,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
 
                     b.Property<int>("SpecificLookup")
                         .HasColumnType("integer")
+                        .HasColumnName("specific_lookup")
                         .HasAnnotation("Relational:JsonPropertyName", "specific_lookup");
 
                     b.HasKey("Id");
@@ -969,13 +989,16 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
                     NpgsqlPropertyBuilderExtensions.UseIdentityByDefaultColumn(b.Property<int>("Id"));
 
                     b.Property<int>("ControllerId")
-                        .HasColumnType("integer");
+                        .HasColumnType("integer")
+                        .HasColumnName("controller_id");
 
                     b.Property<int>("ControllerType")
-                        .HasColumnType("integer");
+                        .HasColumnType("integer")
+                        .HasColumnName("controller_type");
 
                     b.Property<int>("RouteLevel")
-                        .HasColumnType("integer");
+                        .HasColumnType("integer")
+                        .HasColumnName("route_level");
 
                     b.Property<int?>("SpecificBlockCode")
                         .HasColumnType("integer")
