@@ -37,7 +37,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
                 {
                     Id = table.Column<int>(type: "integer", nullable: false)
                         .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-                    block = table.Column<int>(type: "integer", nullable: false, comment: "block"),
+                    block = table.Column<int>(type: "integer", nullable: false, comment: "block")
                 },
                 constraints: table => table.PrimaryKey("PK_BlockIdentifier", x => x.Id));
 
@@ -48,7 +48,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
                 {
                     Id = table.Column<int>(type: "integer", nullable: false)
                         .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-                    default_type_id = table.Column<int>(type: "integer", nullable: false, comment: "default_type_id"),
+                    default_type_id = table.Column<int>(type: "integer", nullable: false, comment: "default_type_id")
                 },
                 constraints: table => table.PrimaryKey("PK_DefaultEmailAddressTypeIdentifier", x => x.Id));
 
@@ -247,7 +247,7 @@ namespace GALREVAN.Identity.DB.Postgresql.Migrations
                 {
                     Id = table.Column<int>(type: "integer", nullable: false)
                         .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-                    description_id = table.Column<int>(type: "integer", nullable: false, comment: "description_id"),
+                    description_id = table.Column<int>(type: "integer", nullable: false, comment: "description_id")
                 },
                 constraints: table => table.PrimaryKey("PK_DescriptionIdentifier", x => x.Id));
 
